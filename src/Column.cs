@@ -74,9 +74,8 @@ namespace DaneKolDoZestBlok
         public Atrybut WybranyAtrybut
         {
             get { return _wybranyAtrybut; }
-            // Throws on null because Name is read straight away; NazwaAtrybutu changes without its
-            // own change event.
-            set { _wybranyAtrybut = value; _nazwaAtrybutu = _wybranyAtrybut.Name; OnPropertyChanged(); }
+            // A cleared selection (null) keeps the last attribute name; NazwaAtrybutu raises its own event.
+            set { _wybranyAtrybut = value; if (_wybranyAtrybut != null) NazwaAtrybutu = _wybranyAtrybut.Name; OnPropertyChanged(); }
         }
 
         public string Naglowek1

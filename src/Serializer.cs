@@ -34,6 +34,7 @@ namespace DaneKolDoZestBlok
                 catch (Exception e)
                 {
                     string EMess = e.ToString();
+                    throw;
                 }
                 finally // Make sure that the stream is closed no matter what.
                 {
@@ -78,7 +79,7 @@ namespace DaneKolDoZestBlok
         }
 
         /// <summary>
-        /// Unlike the file methods, exceptions here reach the caller; input must not be null.
+        /// Unlike DeserializeXMLFileToObject, exceptions here reach the caller; input must not be null.
         /// </summary>
         public T Deserialize<T>(string input) where T : class
         {

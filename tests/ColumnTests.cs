@@ -77,6 +77,11 @@ namespace DaneKolDoZestBlok.Tests
             Assert.Equal(VariableType.Integer, col.VariableType);
             Assert.Equal("Wys", col.NazwaAtrybutu);
             Assert.Contains("WybranyAtrybut", changed);
+            Assert.Contains("NazwaAtrybutu", changed);
+
+            col.WybranyAtrybut = null;
+            Assert.Null(col.WybranyAtrybut);
+            Assert.Equal("Wys", col.NazwaAtrybutu);
         }
     }
 }

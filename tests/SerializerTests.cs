@@ -43,8 +43,14 @@ namespace DaneKolDoZestBlok.Tests
         }
 
         [Fact]
-        public void EmptyFileNameWritesNothingAndMissingFileLoadsAsNull()
+        public void EmptyFileNameWritesNothingMissingFileLoadsAsNullAndFailedSaveThrows()
         {
+            var zestaw = Zestaw(1);
+            zestaw.ColumnList[0].ColumnId = 0;
+            string plik = Path.GetTempFileName();
+            try { Assert.Throws<InvalidOperationException>(() => Serializer.SerializeObjectToXMLFile(zestaw, plik)); }
+            finally { File.Delete(plik); }
+
             Serializer.SerializeObjectToXMLFile(Zestaw(1), "");
             Assert.Null(Serializer.DeserializeXMLFileToObject<KolekcjaKolumn>(""));
             Assert.Null(Serializer.DeserializeXMLFileToObject<KolekcjaKolumn>(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml")));
