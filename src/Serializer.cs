@@ -31,11 +31,6 @@ namespace DaneKolDoZestBlok
                     Xml_Serializer.Serialize(CurStream, ObjectToSerialize);
                     CurStream.Close();
                 }
-                catch (Exception e)
-                {
-                    string EMess = e.ToString();
-                    throw;
-                }
                 finally // Make sure that the stream is closed no matter what.
                 {
                     if (CurStream != null)
@@ -67,9 +62,8 @@ namespace DaneKolDoZestBlok
                 Xml_Serializer = new XmlSerializer(typeof(T));
                 ReturnObject = (T)Xml_Serializer.Deserialize(XmlStream);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string EMess = e.ToString();
             }
             finally // Make sure that we close the Stream no matter what.
             {
