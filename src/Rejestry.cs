@@ -11,13 +11,12 @@ namespace DaneKolDoZestBlok
         public static string CzytajSciezkeDoPlikuWRejestrach()
         {
             string wPlik = "";
-            string sXX = "";
             string DomyslnySciezekDoPliku1 = "SOFTWARE\\CAD_ZestawienieBlokow\\Dane";
             RegistryKey RegKey1 = Registry.CurrentUser.CreateSubKey(DomyslnySciezekDoPliku1);
             if (RegKey1 != null)
             {
                 // Empty string when the value is missing.
-                wPlik = RegKey1.GetValue("sciezkaDoPliku", sXX).ToString();
+                wPlik = RegKey1.GetValue("sciezkaDoPliku", "").ToString();
             }
             // Close is called outside the null check, so a null key would throw here.
             RegKey1.Close();
