@@ -62,8 +62,8 @@ namespace DaneKolDoZestBlok
                 // Row number columns cannot be sorted; every other type can.
                 CzySortowac = (_typDanychWKolumnie == eTypDanychWKolumnie.RowNumber) ? false : true;
 
-                // Set last because the CzyAtrybut and CzyFormula setters write the field without
-                // notifying; this assignment raises the change event.
+                // Set last because the CzyAtrybut setter writes the field, before CzyFormula is set,
+                // without notifying; this assignment raises the change event.
                 CzyAtrybutLubFormula = ((_typDanychWKolumnie == eTypDanychWKolumnie.Atrybut) ||
                     (_typDanychWKolumnie == eTypDanychWKolumnie.Formula)) ? true : false;
             }
@@ -274,7 +274,7 @@ namespace DaneKolDoZestBlok
             // Fields are set directly so no change events fire and setter side effects such as
             // forcing Double are skipped.
             _typDanychWKolumnie = td;
-            _dokladnosc = (tz == VariableType.Double) ? 2 : 2;
+            _dokladnosc = 2;
             // Formula text is kept only for Formula columns, otherwise it is emptied.
             _formula = (td == eTypDanychWKolumnie.Formula) ? formula : "";
             _naglowek1 = "-";
